@@ -258,6 +258,8 @@ namespace SCNTMainte
                         if (Operators.CompareString(Strings.Trim(Strings.Mid(Module1.RsData, 11, 1)), "\u0006", false) == 0)
                         {
                             Module1.fMain_Port = 0;
+                            // ME/C replaces "ACK" with the state it reads, "0" or "1".
+                            rsvData = "ACK";
 
                             //受信データチェック
                             if (Operators.CompareString(cmdData, "ME", false) == 0 &
@@ -274,9 +276,6 @@ namespace SCNTMainte
                                 }
                             }
 
-                            // This overwrites the "0" or "1" set just above for ME/C, so the
-                            // caller always receives "ACK".
-                            rsvData = "ACK";
                             return -1;
                         }
 

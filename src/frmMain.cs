@@ -37,6 +37,24 @@ namespace SCNTMainte
             }
         }
 
+        private void btnSend_Click(object sender, EventArgs e)
+        {
+            string rsvData = "";
+            string rsvTxData = txtRsvTxData.Text;
+            int rsvDataLen = checked((int)Math.Round(Conversion.Val(txtRsvDataLen.Text)));
+            float convData = 0f;
+
+            Meg_init.TR_Serial_Job("1", txtCmdData.Text, txtCmdCtl.Text, rsvDataLen, ref rsvData, ref rsvTxData);
+            txtRsvData.Text = rsvData;
+            txtSingle.Text = "";
+            //受信データ長＝８　実数に変換
+            if (rsvDataLen == 8)
+            {
+                Meg_init.rx8byte_Single(rsvData, ref convData);
+                txtSingle.Text = convData.ToString();
+            }
+        }
+
         /// <summary>
         /// The receive handler that TR_Serial_Job waits for. Mono never raises DataReceived, so a
         /// timer reads the port; the reply is complete once the terminator in NewLine has arrived.

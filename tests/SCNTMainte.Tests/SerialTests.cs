@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SCNTMainte.My;
 using Xunit;
@@ -34,7 +37,7 @@ namespace SCNTMainte.Tests
         internal sealed class MessageBoxes : IDisposable
         {
             public readonly List<string> Texts = new List<string>();
-            readonly Timer timer = new Timer { Interval = 100 };
+            readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
 
             public MessageBoxes()
             {
@@ -74,6 +77,77 @@ namespace SCNTMainte.Tests
             {
                 Assert.False(Open("/tmp/no-such-port").SerialPort1.IsOpen);
                 Assert.Single(boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void SendShowsTheReplyAndItsFloat()
+        {
+            using (var boxes = new MessageBoxes())
+            {
+                frmMain form = Open(Port);
+                form.txtCmdData.Text = "AB";
+                form.txtCmdCtl.Text = "W";
+                form.txtRsvTxData.Text = "3F800000";
+                form.txtRsvDataLen.Text = "0";
+                form.btnSend.PerformClick();
+                Assert.Equal("ACK", form.txtRsvData.Text);
+
+                form.txtCmdCtl.Text = "R";
+                form.txtRsvTxData.Text = "";
+                form.txtRsvDataLen.Text = "8";
+                form.btnSend.PerformClick();
+                Assert.Equal("3F800000", form.txtRsvData.Text);
+                Assert.Equal("1", form.txtSingle.Text);
+                Assert.Empty(boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void RepliesWithoutDataGiveNakAckOrTheState()
+        {
+            string rsvData = "", tx = "";
+            using (var boxes = new MessageBoxes())
+            {
+                Open(Port);
+                Assert.Equal(0, Meg_init.TR_Serial_Job("1", "ZZ", "R", 0, ref rsvData, ref tx));
+                Assert.Equal("NAK", rsvData);
+
+                tx = "0";
+                Meg_init.TR_Serial_Job("1", "ME", "W", 0, ref rsvData, ref tx);
+                tx = "";
+                Assert.Equal(-1, Meg_init.TR_Serial_Job("1", "ME", "C", 0, ref rsvData, ref tx));
+                Assert.Equal("0", rsvData);
+
+                // EP with no data waits for ETB in place of EOT.
+                Assert.Equal(-1, Meg_init.TR_Serial_Job("1", "EP", "S", 0, ref rsvData, ref tx));
+                Assert.Equal("ACK", rsvData);
+                Assert.Empty(boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void FailuresShowTheirMessageAndReturnZero()
+        {
+            string rsvData = "", tx = "";
+            string silentPort = Port + "-silent";
+            using (var boxes = new MessageBoxes())
+            {
+                MyProject.Forms.frmMain.Dispose();
+                Assert.Equal(0, Meg_init.TR_Serial_Job("1", "AB", "R", 2, ref rsvData, ref tx));
+
+                Module1.fMain_Port = -1;
+                Assert.Equal(0, Meg_init.TR_Serial_Job("1", "AB", "R", 2, ref rsvData, ref tx));
+
+                // A pty with nothing behind it to answer.
+                var socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + silentPort + ",raw,echo=0 EXEC:\"sleep 10\"")
+                    { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
+                for (int i = 0; i < 50 && !File.Exists(silentPort); i++) Thread.Sleep(100);
+                Open(silentPort);
+                Assert.Equal(0, Meg_init.TR_Serial_Job("1", "AB", "R", 2, ref rsvData, ref tx));
+                socat.Kill();
+
+                Assert.Equal(new[] { "Message141", "Message140", "Message116" }.Select(Module1.g_ClsAppMessage.GetMessage), boxes.Texts);
             }
         }
     }
