@@ -79,7 +79,8 @@ namespace SCNTMainte
 
         /// <summary>
         /// Returns -1 on success (ACK or data) and 0 on any failure. fMain_Port works as a busy
-        /// flag: it is set to -1 during a transfer and reset to 0 on every exit path.
+        /// flag: it is set to -1 during a transfer and reset to 0 on every exit path of that
+        /// transfer; a call refused as busy leaves it set.
         /// </summary>
         public static int TR_Serial_Job(string ch, string cmdData, string cmdCtl, int rsvDataLen, ref string rsvData, ref string rsvTxData)
         {
@@ -92,7 +93,7 @@ namespace SCNTMainte
             if (Module1.fMain_Port == 0)
             {
                 // Marks the port as busy, so a reentrant call made from DoEvents falls through to
-                // the "port closed" message.
+                // the "busy" message.
                 Module1.fMain_Port = -1;
 
                 if (!SCNTMainte.My.MyProject.Forms.frmMain.SerialPort1.IsOpen)
@@ -212,7 +213,7 @@ namespace SCNTMainte
 
                         tTimer2 = SCNTMainte.My.MyProject.Computer.Clock.TickCount;
                         //受信タイムアウト時間
-                        if (checked(tTimer2 - tTimer1) > sendWaitTimeOut)
+                        if (unchecked(tTimer2 - tTimer1) > sendWaitTimeOut)
                         {
                             //送受信タイムアウトエラー
 
@@ -298,10 +299,9 @@ namespace SCNTMainte
                 return 0;
             }
 
-            //通信ポートが閉じています
+            //他の通信中です
             mData = Module1.g_ClsAppMessage.GetMessage("Message140");
             Interaction.MsgBox(mData);
-            Module1.fMain_Port = 0;
             return 0;
         }
     }

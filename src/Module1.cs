@@ -77,8 +77,8 @@ static class Module1
 		
 		while(true)
 		{
-            // checked subtraction throws if TickCount wraps during the wait.
-            if (checked(Environment.TickCount - sysTimerCount) >= st)
+            // int subtraction gives the elapsed time even when TickCount wraps during the wait.
+            if (unchecked(Environment.TickCount - (int)sysTimerCount) >= st)
 				break;
 			Application.DoEvents();
             System.Threading.Thread.Sleep(10);

@@ -138,6 +138,9 @@ namespace SCNTMainte.Tests
 
                 Module1.fMain_Port = -1;
                 Assert.Equal(0, Meg_init.TR_Serial_Job("1", "AB", "R", 2, ref rsvData, ref tx));
+                // The call refused as busy leaves the busy flag to the transfer that set it.
+                Assert.Equal(-1, Module1.fMain_Port);
+                Module1.fMain_Port = 0;
 
                 // A pty with nothing behind it to answer.
                 var socat = Process.Start(new ProcessStartInfo("socat", "PTY,link=" + silentPort + ",raw,echo=0 EXEC:\"sleep 10\"")
