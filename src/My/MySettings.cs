@@ -33,19 +33,11 @@ namespace SCNTMainte.My {
                 // Double-checked locking ensures that the Shutdown handler is attached only once,
                 // even if several threads read Default at the same time.
                 if ((addedHandler == false)) {
-                    object obj = addedHandlerLockObject;
-                    // Makes sure the lock object is not a value type; locking a boxed copy would
-                    // not exclude anyone.
-                    Microsoft.VisualBasic.CompilerServices.ObjectFlowControl.CheckForSyncLockOnValueType(obj);
-                    System.Threading.Monitor.Enter(obj);
-                    try {
+                    lock (addedHandlerLockObject) {
                         if ((addedHandler == false)) {
                             global::SCNTMainte.My.MyProject.Application.Shutdown += new global::Microsoft.VisualBasic.ApplicationServices.ShutdownEventHandler(MySettings.AutoSaveSettings);
                             addedHandler = true;
                         }
-                    }
-                    finally {
-                        System.Threading.Monitor.Exit(obj);
                     }
                 }
                 return defaultInstance;
