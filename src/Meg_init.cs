@@ -37,10 +37,10 @@ namespace SCNTMainte
             // Strings.Mid is 1-based, so the loop runs from 1 to the length inclusive.
             for (i = 1; i <= length; i++)
             {
-                total = checked((long)(Math.Round(total + Conversion.Val(Strings.Asc(Strings.Mid(Conversions.ToString(Text_Data), i, 1))))));
+                total += Strings.Asc(Strings.Mid(Conversions.ToString(Text_Data), i, 1));
             }
             // Negating makes the low byte of the character sum plus the checksum equal zero.
-            total = checked(0 - total);
+            total = -total;
             // Hex of a negative Long prints in two's complement, so Right(…, 2) always holds the
             // low byte. A total of 0 prints as "0", which gives one character instead of two.
             cSum = Strings.Right(Conversion.Hex(total), 2);
@@ -54,17 +54,15 @@ namespace SCNTMainte
         /// </summary>
         public static void rx8byte_Single(string rx_data, ref float convData)
         {
-            string HInt;
             byte[] rHexP = new byte[5];
             byte[] rHexP5 = new byte[5];
             int i;
-            HInt = rx_data;
 
             // Only the first 8 characters are read, and the fifth byte of each array is unused.
             // Hex that does not parse makes Val return 0.
             for (i = 0; i <= 3; i++)
             {
-                rHexP[i] = Convert.ToByte( Conversion.Val("&h" + Strings.Mid(HInt, i*2 + 1, 2)));
+                rHexP[i] = Convert.ToByte( Conversion.Val("&h" + Strings.Mid(rx_data, i*2 + 1, 2)));
             }
 
             // The byte order is reversed because BitConverter reads the host order, which is
@@ -73,8 +71,7 @@ namespace SCNTMainte
             rHexP5[2] = rHexP[1];
             rHexP5[1] = rHexP[2];
             rHexP5[0] = rHexP[3];
-            float rtnResult = BitConverter.ToSingle(rHexP5, 0);
-            convData = rtnResult;
+            convData = BitConverter.ToSingle(rHexP5, 0);
         }
 
         /// <summary>
