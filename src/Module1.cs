@@ -1,5 +1,4 @@
 using Microsoft.VisualBasic;
-using SCNTMainte;
 using SCNTMainte.General;
 using System;
 using System.Windows.Forms;
@@ -71,14 +70,14 @@ static class Module1
 
 	public static bool sWaitTime(long st)
 	{
-		long sysTimerCount;
+		int sysTimerCount;
 
 		sysTimerCount = Environment.TickCount;
 		
 		while(true)
 		{
             // int subtraction gives the elapsed time even when TickCount wraps during the wait.
-            if (unchecked(Environment.TickCount - (int)sysTimerCount) >= st)
+            if (unchecked(Environment.TickCount - sysTimerCount) >= st)
 				break;
 			Application.DoEvents();
             System.Threading.Thread.Sleep(10);
