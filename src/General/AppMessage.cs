@@ -16,8 +16,8 @@ namespace SCNTMainte.General
         }
 
         /// <summary>
-        /// A key that is not found makes GetObject return null, and Conversions.ToString turns that
-        /// into an empty string, so the caller shows an empty box.
+        /// A key that is not found makes GetObject return null, which Conversions.ToString passes
+        /// on, so the caller shows an empty box.
         /// </summary>
         public String GetMessage(String resStr)
         {
